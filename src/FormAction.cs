@@ -1,0 +1,858 @@
+namespace K1_PLUS_EDITOR
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.IO;
+    using System.Text;
+    using System.Windows.Forms;
+    using System.Xml;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Wraps one raw channel record. Most fields are read at fixed negative offsets from
+    /// idx_endPatt, so every offset below depends on that index matching the record's current
+    /// length.
+    /// </summary>
+    public class ChannelS2
+    {
+        public byte[] recData;
+        public static byte[] endPatt = new byte[] { 0, 0, 0x3f, 0xff };
+        public byte[] recDataTemp;
+        public int idx_endPatt;
+        private int _recNumDataGrid;
+        private BindingList<string> _listAudioLayer;
+        private bool _recMarkDelete;
+
+        public ChannelS2(byte[] _recData)
+        {
+            this.recData = new byte[_recData.Length];
+            Array.Copy(_recData, 0, this.recData, 0, _recData.Length);
+            this.idx_endPatt = this.recData.Length;
+            // In every format except _2016_04_30 the record carries a 0x42-byte tail, so the field
+            // anchor sits 0x42 bytes before the end. A 200-byte record gives idx_endPatt 134.
+            if (FormMain.fileFormat != FormMain.format._2016_04_30)
+            {
+                this.idx_endPatt -= 0x42;
+            }
+        }
+
+        public int recNumDataGrid
+        {
+            get
+            {
+                return this._recNumDataGrid;
+            }
+            set
+            {
+                this._recNumDataGrid = value;
+            }
+        }
+
+        public uint recNum
+        {
+            get
+            {
+                // Only formats other than _2016_04_30 store a record number, in the last two
+                // bytes. In _2016_04_30 the getter returns 0, yet the setter still writes the last
+                // two bytes.
+                if (FormMain.fileFormat != FormMain.format._2016_04_30)
+                {
+                    byte[] dst = new byte[2];
+                    Array.Copy(this.recData, this.recData.Length - 2, dst, 0, 2);
+                    return Service.HexToInt(dst);
+                }
+                return 0;
+            }
+            set
+            {
+                byte[] src = Service.IntToHex16((ushort) value);
+                Array.Copy(src, 0, this.recData, this.recData.Length - 2, 2);
+            }
+        }
+
+        public string recType
+        {
+            get
+            {
+                string str = "U";
+                // The type byte sits 0x11 before the anchor. 0 means TV, 1 means radio, and any
+                // other value shows as "U".
+                if (this.recData[this.idx_endPatt - 0x11] == 0)
+                {
+                    return "TV";
+                }
+                if (this.recData[this.idx_endPatt - 0x11] == 1)
+                {
+                    return "R";
+                }
+                return str;
+            }
+        }
+
+        public string recName
+        {
+            get
+            {
+                // Byte 1 holds the UTF-8 name length in bytes and the name starts at offset 5.
+                // Bytes 2 to 4 lie between them.
+                return Encoding.UTF8.GetString(this.recData, 5, this.recData[1]);
+            }
+            set
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(value);
+                // Rebuilds the record with the new name length. Everything after the old name is
+                // copied unchanged, so the record grows or shrinks by the difference in byte
+                // length. A UTF-8 name longer than 255 bytes does not fit the one-byte length and
+                // gets truncated in byte 1.
+                this.recDataTemp = new byte[(this.recData.Length - this.recData[1]) + bytes.Length];
+                // Byte 0 is written as 1, and bytes 2 to 4 of the new record stay zero rather than
+                // being copied from the old one.
+                this.recDataTemp[0] = 1;
+                this.recDataTemp[1] = (byte) bytes.Length;
+                Array.Copy(bytes, 0, this.recDataTemp, 5, bytes.Length);
+                Array.Copy(this.recData, (int) (this.recData[1] + 5), this.recDataTemp, 5 + bytes.Length, (int) (this.recDataTemp.Length - (5 + bytes.Length)));
+                this.recData = new byte[this.recDataTemp.Length];
+                Array.Copy(this.recDataTemp, this.recData, this.recDataTemp.Length);
+                // The length may have changed, so idx_endPatt must be recomputed the same way as
+                // in the constructor. Otherwise every offset-based field would read the wrong
+                // bytes.
+                this.idx_endPatt = this.recData.Length;
+                if (FormMain.fileFormat != FormMain.format._2016_04_30)
+                {
+                    this.idx_endPatt -= 0x42;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Favourite groups are bits of numFav: recFav1 is bit 0 (1) and recFav10 is bit 9 (0x200).
+        /// A channel can belong to several groups at once.
+        /// </summary>
+        public bool recFav1
+        {
+            get
+            {
+                return ((this.numFav & 1) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 1;
+                }
+                else
+                {
+                    this.numFav &= ~1;
+                }
+            }
+        }
+
+        public bool recFav10
+        {
+            get
+            {
+                return ((this.numFav & 0x200) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 0x200;
+                }
+                else
+                {
+                    this.numFav &= ~0x200;
+                }
+            }
+        }
+
+        public bool recFav2
+        {
+            get
+            {
+                return ((this.numFav & 2) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 2;
+                }
+                else
+                {
+                    this.numFav &= ~2;
+                }
+            }
+        }
+
+        public bool recFav3
+        {
+            get
+            {
+                return ((this.numFav & 4) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 4;
+                }
+                else
+                {
+                    this.numFav &= ~4;
+                }
+            }
+        }
+
+        public bool recFav4
+        {
+            get
+            {
+                return ((this.numFav & 8) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 8;
+                }
+                else
+                {
+                    this.numFav &= ~8;
+                }
+            }
+        }
+
+        public bool recFav5
+        {
+            get
+            {
+                return ((this.numFav & 0x10) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 0x10;
+                }
+                else
+                {
+                    this.numFav &= ~0x10;
+                }
+            }
+        }
+
+        public bool recFav6
+        {
+            get
+            {
+                return ((this.numFav & 0x20) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 0x20;
+                }
+                else
+                {
+                    this.numFav &= ~0x20;
+                }
+            }
+        }
+
+        public bool recFav7
+        {
+            get
+            {
+                return ((this.numFav & 0x40) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 0x40;
+                }
+                else
+                {
+                    this.numFav &= ~0x40;
+                }
+            }
+        }
+
+        public bool recFav8
+        {
+            get
+            {
+                return ((this.numFav & 0x80) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 0x80;
+                }
+                else
+                {
+                    this.numFav &= ~0x80;
+                }
+            }
+        }
+
+        public bool recFav9
+        {
+            get
+            {
+                return ((this.numFav & 0x100) != 0);
+            }
+            set
+            {
+                if (value)
+                {
+                    this.numFav |= 0x100;
+                }
+                else
+                {
+                    this.numFav &= ~0x100;
+                }
+            }
+        }
+
+        private uint recFav
+        {
+            get
+            {
+                byte[] dst = new byte[2];
+                Array.Copy(this.recData, this.idx_endPatt - 10, dst, 0, 2);
+                uint num = Service.HexToInt(dst);
+                // Accepts only zero or a single bit up to 0x80. Any combination of bits, or a
+                // group above 8, reads as 0.
+                switch (num)
+                {
+                    case 0:
+                    case 1:
+                    case 2:
+                    case 4:
+                    case 8:
+                    case 0x10:
+                    case 0x20:
+                    case 0x40:
+                    case 0x80:
+                        return num;
+                }
+                return 0;
+            }
+            set
+            {
+                byte[] src = Service.IntToHex16((ushort) value);
+                Array.Copy(src, 0, this.recData, this.idx_endPatt - 10, 2);
+            }
+        }
+
+        internal bool recChannelLocked
+        {
+            get
+            {
+                // The lock flag is true only for exactly 1. Writing false stores 0.
+                return (this.recData[this.idx_endPatt - 14] == 1);
+            }
+            set
+            {
+                this.recData[this.idx_endPatt - 14] = value ? ((byte) 1) : ((byte) 0);
+            }
+        }
+
+        public bool recHD
+        {
+            get
+            {
+                return (this.recData[this.idx_endPatt - 0x10] == 1);
+            }
+        }
+
+        internal byte recNumTransponder
+        {
+            get
+            {
+                return this.recData[this.idx_endPatt - 0x17];
+            }
+        }
+
+        internal string strFrequency
+        {
+            get
+            {
+                // Indexes the global satellite list by recNumSat and its transponder list by
+                // recNumTransponder. Both must be within range of the loaded lists, or the lookup
+                // throws.
+                return string.Format("{0}", FormMain.listSatellite[this.recNumSat].listTransponder[this.recNumTransponder].freq);
+            }
+        }
+
+        internal byte recNumSat
+        {
+            get
+            {
+                return this.recData[this.idx_endPatt - 0x18];
+            }
+        }
+
+        public bool recScramble
+        {
+            get
+            {
+                return (this.recData[this.idx_endPatt - 15] == 1);
+            }
+        }
+
+        internal bool recMarkDelete
+        {
+            get
+            {
+                return this._recMarkDelete;
+            }
+            set
+            {
+                this._recMarkDelete = value;
+            }
+        }
+
+        public string satLatitude
+        {
+            get
+            {
+                return FormMain.listSatellite[this.recNumSat].recLatitude;
+            }
+        }
+
+        public string satName
+        {
+            get
+            {
+                return FormMain.listSatellite[this.recNumSat].recName;
+            }
+        }
+
+        public string transFreq
+        {
+            get
+            {
+                // Polar 0 is shown as "R(V)" and any other value as "L(H)".
+                return string.Format("{0} {1}", FormMain.listSatellite[this.recNumSat].listTransponder[this.recNumTransponder].freq, (FormMain.listSatellite[this.recNumSat].listTransponder[this.recNumTransponder].polar == 0) ? "R(V)" : "L(H)");
+            }
+        }
+
+        public uint transSymbolRate
+        {
+            get
+            {
+                return FormMain.listSatellite[this.recNumSat].listTransponder[this.recNumTransponder].speed;
+            }
+        }
+
+        public uint recSID
+        {
+            get
+            {
+                byte[] dst = new byte[2];
+                Array.Copy(this.recData, this.idx_endPatt - 30, dst, 0, 2);
+                return Service.HexToInt(dst);
+            }
+        }
+
+        public int VPID
+        {
+            get
+            {
+                // The big-endian video PID sits directly after the name, at offset name length +
+                // 5.
+                int num = this.recData[this.recData[1] + 5] << 8;
+                return (num + this.recData[this.recData[1] + 6]);
+            }
+        }
+
+        public string listAPIDs
+        {
+            get
+            {
+                string str = "";
+                // Layout after the name: the byte at +8 is a count of 4-byte entries to skip, the
+                // next byte is the audio track count, and the tracks follow as 7-byte entries. A
+                // track holds a 2-byte PID, a codec byte, a 3-byte language and a last-track flag.
+                // With name length 10 and skip count 0, the track count is at 19 and the first
+                // track at 20.
+                int num = this.recData[1] + 9;
+                int num2 = 0;
+                if (this.recData[this.recData[1] + 8] != 0)
+                {
+                    num2 = this.recData[this.recData[1] + 8] * 4;
+                }
+                for (int i = 0; i < this.recData[num + num2]; i++)
+                {
+                    int num4 = (this.recData[1] + 10) + num2;
+                    num4 += i * 7;
+                    int num5 = this.recData[num4] << 8;
+                    num5 += this.recData[num4 + 1];
+                    string str2 = "";
+                    switch (this.recData[num4 + 2])
+                    {
+                        case 1:
+                            str2 = "mpeg";
+                            break;
+
+                        case 2:
+                            str2 = "ac3";
+                            break;
+
+                        default:
+                            str2 = "???";
+                            break;
+                    }
+                    string str3 = Encoding.ASCII.GetString(this.recData, num4 + 3, 3);
+                    // A language of three NUL bytes shows as "---".
+                    if (str3 == "\0\0\0")
+                    {
+                        str3 = "---";
+                    }
+                    str = str + string.Format("{0} | {1} | {2}\n", num5, str3, str2);
+                    // A nonzero sixth byte marks the last track, so the loop stops early even if
+                    // the count is larger.
+                    if (this.recData[num4 + 6] != 0)
+                    {
+                        break;
+                    }
+                }
+                return str.TrimEnd(new char[] { '\n' });
+            }
+        }
+
+        internal BindingList<string> listAudioLayer
+        {
+            get
+            {
+                // Returns the same BindingList instance on each read, cleared and refilled, so
+                // bound controls keep their reference. Each entry keeps a trailing '\n'.
+                if (null == this._listAudioLayer)
+                {
+                    this._listAudioLayer = new BindingList<string>();
+                }
+                this._listAudioLayer.Clear();
+                int num = this.recData[1] + 9;
+                int num2 = 0;
+                if (this.recData[this.recData[1] + 8] != 0)
+                {
+                    num2 = this.recData[this.recData[1] + 8] * 4;
+                }
+                for (int i = 0; i < this.recData[num + num2]; i++)
+                {
+                    int num4 = (this.recData[1] + 10) + num2;
+                    num4 += i * 7;
+                    int num5 = this.recData[num4] << 8;
+                    num5 += this.recData[num4 + 1];
+                    string str = "";
+                    switch (this.recData[num4 + 2])
+                    {
+                        case 1:
+                            str = "mpeg";
+                            break;
+
+                        case 2:
+                            str = "ac3";
+                            break;
+
+                        default:
+                            str = "???";
+                            break;
+                    }
+                    string str2 = Encoding.ASCII.GetString(this.recData, num4 + 3, 3);
+                    if (str2 == "\0\0\0")
+                    {
+                        str2 = "---";
+                    }
+                    this._listAudioLayer.Add(string.Format("{0} | {1} | {2}\n", num5, str2, str));
+                    if (this.recData[num4 + 6] != 0)
+                    {
+                        break;
+                    }
+                }
+                return this._listAudioLayer;
+            }
+        }
+
+        internal int recDefaultAudioLayer
+        {
+            get
+            {
+                return this.recData[this.idx_endPatt - 0x16];
+            }
+            set
+            {
+                this.recData[this.idx_endPatt - 0x16] = (byte) value;
+            }
+        }
+
+        public string recPID
+        {
+            get
+            {
+                byte[] dst = new byte[2];
+                Array.Copy(this.recData, this.idx_endPatt - 50, dst, 0, 2);
+                return string.Format("{0:X04}", Service.HexToInt(dst));
+            }
+        }
+
+        /// <summary>
+        /// Raw two-byte favourite bitmask, 10 bytes before the anchor. It shares those bytes with
+        /// recFav, but numFav returns every bit unfiltered.
+        /// </summary>
+        internal int numFav
+        {
+            get
+            {
+                byte[] dst = new byte[2];
+                Array.Copy(this.recData, this.idx_endPatt - 10, dst, 0, 2);
+                return (int) Service.HexToInt(dst);
+            }
+            set
+            {
+                byte[] src = new byte[2];
+                src = Service.IntToHex16((ushort) value);
+                Array.Copy(src, 0, this.recData, this.idx_endPatt - 10, 2);
+            }
+        }
+    }
+
+    public class Favorite
+    {
+        internal string nameFav;
+        internal uint numFav;
+
+        public Favorite(string name, uint num)
+        {
+            this.nameFav = name;
+            this.numFav = num;
+        }
+
+        public string name
+        {
+            get
+            {
+                return this.nameFav;
+            }
+            set
+            {
+                this.nameFav = value;
+            }
+        }
+
+        /// <summary>
+        /// Converts the 1-based group number to its bit in the channel mask. Group 3 gives 4, and 0
+        /// gives 0.
+        /// </summary>
+        public uint id
+        {
+            get
+            {
+                if (this.numFav == 0)
+                {
+                    return 0;
+                }
+                return (((uint) 1) << ((int) (this.numFav - 1)));
+            }
+        }
+
+        public uint num
+        {
+            get
+            {
+                return this.numFav;
+            }
+            set
+            {
+                this.numFav = value;
+            }
+        }
+    }
+
+    internal class TemplateFavorite
+    {
+        private List<Favorite> listFavorite;
+        private List<Satellite> listSatellite;
+        private List<ChannelS2> listChannelS2;
+
+        public TemplateFavorite(List<Favorite> listFavorite, List<Satellite> listSatellite, List<ChannelS2> listChannelS2)
+        {
+            this.listFavorite = listFavorite;
+            this.listSatellite = listSatellite;
+            this.listChannelS2 = listChannelS2;
+        }
+
+        public TemplateFavorite()
+        {
+            this.listFavorite = new List<Favorite>();
+            this.listSatellite = new List<Satellite>();
+            this.listChannelS2 = new List<ChannelS2>();
+        }
+
+        /// <summary>
+        /// Applies a saved template. Favourite names are written to the positions stored in the
+        /// file. Channels that match on frequency, symbol rate, SID and VPID take the file's
+        /// favourites and lock, and are moved to the front in file order.
+        /// </summary>
+        internal void LoadXML(ref BindingList<Favorite> listFavorite, ref BindingList<Satellite> listSatellite, ref BindingList<ChannelS2> listChannelS2)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "xml files (*.xml)|*.xml|All files (*.*)|*.*";
+            dialog.FilterIndex = 1;
+            dialog.InitialDirectory = K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                StreamReader reader;
+                XmlSerializer serializer = new XmlSerializer(typeof(XmlTemplate));
+                XmlReaderSettings settings = new XmlReaderSettings();
+                // DTD processing is ignored and no resolver is set, so loading a template opens no
+                // external resources.
+                settings.DtdProcessing = DtdProcessing.Ignore;
+                settings.XmlResolver = null;
+                XmlTemplate xmlFiles = (XmlTemplate) serializer.Deserialize(XmlReader.Create(reader = new StreamReader(dialog.FileName), settings));
+                reader.Close();
+                foreach (XmlFavorite favorite in xmlFiles.listXmlFavorite)
+                {
+                    // nPos is used directly as an index, so a template with more groups than the
+                    // current list throws.
+                    listFavorite[(int) favorite.nPos].name = favorite.name;
+                }
+                int num = 0;
+                int num2 = 0;
+                foreach (XmlChannel channel in xmlFiles.listXmlChannel)
+                {
+                    num2 = 0;
+                    foreach (ChannelS2 listChannelS3 in listChannelS2)
+                    {
+                        // num2 is already advanced past the match. After the insert at num (which
+                        // is always at or before the match), the original item sits at index num2,
+                        // so RemoveAt(num2) drops the old copy. Breaking out right away avoids
+                        // enumerating the list after it has been modified.
+                        num2++;
+                        if (((channel.freq == FormMain.listSatellite[listChannelS3.recNumSat].listTransponder[listChannelS3.recNumTransponder].freq) && (channel.symbolRate == listChannelS3.transSymbolRate)) && ((channel.sid == listChannelS3.recSID) && (channel.vpid == listChannelS3.VPID)))
+                        {
+                            listChannelS3.numFav = channel.numFav;
+                            listChannelS3.recChannelLocked = channel.recChannelLocked;
+                            listChannelS2.Insert(num++, listChannelS3);
+                            listChannelS2.RemoveAt(num2);
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+
+        internal void SaveXML()
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "xml files (*.xml)|*.xml|All files (*.*)|*.*";
+            dialog.FileName = "K1plusTemplateFavorite.xml";
+            dialog.FilterIndex = 1;
+            dialog.InitialDirectory = K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                // Stores the full file path, not the folder, as the next initial directory.
+                K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate = dialog.FileName;
+                XmlTemplate xmlFiles = new XmlTemplate();
+                foreach (Favorite favorite in this.listFavorite)
+                {
+                    XmlFavorite xmlFav = new XmlFavorite(favorite);
+                    xmlFiles.AddFav(xmlFav);
+                }
+                foreach (ChannelS2 listChannelS in this.listChannelS2)
+                {
+                    XmlChannel xmlCha = new XmlChannel(listChannelS);
+                    // Only channels that belong to at least one favourite group are written to the
+                    // template.
+                    if (xmlCha.numFav > 0)
+                    {
+                        xmlFiles.AddChannel(xmlCha);
+                    }
+                }
+                XmlSerializer serializer = new XmlSerializer(typeof(XmlTemplate));
+                using (TextWriter writer = new StreamWriter(dialog.FileName))
+                {
+                    serializer.Serialize(writer, xmlFiles);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Serialized snapshot of one channel. Freq, symbolRate, sid and vpid are the key used to find
+    /// the channel again when loading.
+    /// </summary>
+    public class XmlChannel
+    {
+        public int nPos;
+        public string name;
+        public int numFav;
+        public uint freq;
+        public uint polar;
+        public uint symbolRate;
+        public uint sid;
+        public int vpid;
+        public bool recChannelLocked;
+
+        public XmlChannel()
+        {
+        }
+
+        public XmlChannel(ChannelS2 cha)
+        {
+            this.nPos = cha.recNumDataGrid;
+            this.name = cha.recName;
+            this.numFav = cha.numFav;
+            this.freq = FormMain.listSatellite[cha.recNumSat].listTransponder[cha.recNumTransponder].freq;
+            this.polar = FormMain.listSatellite[cha.recNumSat].listTransponder[cha.recNumTransponder].polar;
+            this.symbolRate = cha.transSymbolRate;
+            this.sid = cha.recSID;
+            this.vpid = cha.VPID;
+            this.recChannelLocked = cha.recChannelLocked;
+        }
+    }
+
+    public class XmlFavorite
+    {
+        public uint nPos;
+        public string name;
+
+        public XmlFavorite()
+        {
+        }
+
+        public XmlFavorite(Favorite fav)
+        {
+            this.nPos = fav.num;
+            this.name = fav.name;
+        }
+    }
+
+    public class XmlTemplate
+    {
+        public List<XmlFavorite> listXmlFavorite;
+        public List<XmlChannel> listXmlChannel;
+
+        public XmlTemplate()
+        {
+            this.listXmlFavorite = new List<XmlFavorite>();
+            this.listXmlChannel = new List<XmlChannel>();
+        }
+
+        internal void AddChannel(XmlChannel xmlCha)
+        {
+            this.listXmlChannel.Add(xmlCha);
+        }
+
+        internal void AddFav(XmlFavorite xmlFav)
+        {
+            this.listXmlFavorite.Add(xmlFav);
+        }
+    }
+}
