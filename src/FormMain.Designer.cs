@@ -305,6 +305,7 @@ namespace K1_PLUS_EDITOR
             this.toolStripDropDownButtonFormat.Name = "toolStripDropDownButtonFormat";
             this.toolStripDropDownButtonFormat.Size = new System.Drawing.Size(164, 22);
             this.toolStripDropDownButtonFormat.Text = "toolStripDropDownButton1";
+            this.toolStripDropDownButtonFormat.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripDropDownButtonFormat_DropDownItemClicked);
             // 
             // FormMain
             // 

@@ -156,6 +156,15 @@ namespace K1_PLUS_EDITOR
         }
 
         //--------------------------------------------------------------
+        // Format: the item picked is the format that Save writes
+        //--------------------------------------------------------------
+        private void toolStripDropDownButtonFormat_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            fileFormat = (format)toolStripDropDownButtonFormat.DropDownItems.IndexOf(e.ClickedItem);
+            toolStripDropDownButtonFormat.Text = K1_PLUS_EDITOR.Properties.Strings.toolStripDropDownButtonFormat + e.ClickedItem.Text;
+        }
+
+        //--------------------------------------------------------------
         // Save
         //--------------------------------------------------------------
         private void saveToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -129,8 +129,12 @@ namespace K1_PLUS_EDITOR
         }
         public static void DeleteSelected2(DataGridView dgv, System.ComponentModel.BindingList<ChannelS2> list)
         {
+            // Which rows go is decided before any is removed: removing the current row can move
+            // the selection to another row (as Mono's grid does).
+            bool[] selected = new bool[dgv.RowCount];
+            for (int i = 0; i < dgv.RowCount; i++) selected[i] = dgv.Rows[i].Selected;
             for (int i = dgv.RowCount - 1; i >= 0; i--)
-                if (dgv.Rows[i].Selected) 
+                if (selected[i]) 
                 {
                     // The list item is removed before the grid row, while the row's Index still
                     // points at that item.

@@ -53,8 +53,9 @@ namespace K1_PLUS_EDITOR
             //select rows containing channel
             foreach (ChannelS2 cha in listSelected) 
             {
-                // With full-row selection, selecting one cell selects its whole row.
-                dataGridView[0, cha.recNumDataGrid - 1].Selected = true;
+                // The row itself is selected: Mono's grid selects only the cell when a cell is
+                // selected, even with full-row selection.
+                dataGridView.Rows[cha.recNumDataGrid - 1].Selected = true;
             }
            
         }
@@ -304,9 +305,10 @@ namespace K1_PLUS_EDITOR
 
         private void removeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The key goes through the grid's own delete path, so UserDeletingRow runs for each
-            // row and FormMain.listChannelS2 is updated with it.
-            SendKeys.Send("{DELETE}");
+            // The selected channels leave the list and the grid here, so this does not depend on
+            // the grid raising UserDeletingRow.
+            Service.DeleteSelected2(dataGridView, FormMain.listChannelS2);
+            RenumDataView(0, dataGridView.Rows.Count);
         }
 
         private void btnMoveUp_Click(object sender, EventArgs e)
