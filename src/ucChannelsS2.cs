@@ -462,9 +462,10 @@ namespace K1_PLUS_EDITOR
                     break;
                 case LayoutColumn._enColumns.apid:
                     DataGridViewComboBoxCell cb = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
-                    // The chosen track is stored as its position in the cell's items, the same
-                    // index ReloadData uses to pick the shown value.
-                    cha.recDefaultAudioLayer = (cb.Items.IndexOf(cb.Value));
+                    // The chosen track is stored as its position in the cell's track list, the
+                    // same index ReloadData uses to pick the shown value. The list is the cell's
+                    // DataSource: Items stays empty when a DataSource is set.
+                    cha.recDefaultAudioLayer = ((BindingList<string>)cb.DataSource).IndexOf((string)cb.Value);
                     break;
                 case LayoutColumn._enColumns.hd:
                     break;

@@ -48,6 +48,11 @@ namespace K1_PLUS_EDITOR
 
         private void dataGridViewSatellites_SelectionChanged(object sender, EventArgs e)
         {
+            // The selection also changes while the control is disposed, after the lower grid is.
+            if (this.Disposing)
+            {
+                return;
+            }
             this.dataGridViewTransponders.Rows.Clear();
             if (this.dataGridViewSatellites.CurrentRow == null || this.dataGridViewSatellites.CurrentRow.Index >= this.listSatellite.Count)
             {

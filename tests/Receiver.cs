@@ -87,29 +87,30 @@ namespace K1_PLUS_EDITOR.Tests
             Satellite("Hotbird", 130, 0, 11034, 27500, 1),
         };
 
-        public static byte[][] Channels(bool newFormat = true)
+        /// <summary>Five channels on the three satellites; record numbers from firstNum on.</summary>
+        public static byte[][] Channels(bool newFormat = true, int firstNum = 0)
         {
             return new[]
             {
-                Channel("Das Erste", 0, 0, 28106, 101, fav: 1, newFormat: newFormat),
-                Channel("ZDF", 0, 1, 28006, 110, defaultAudio: 1, newFormat: newFormat),
-                Channel("Radio One", 1, 0, 5001, 0, fav: 6, type: 1, newFormat: newFormat),
-                Channel("Rai Uno", 2, 0, 3401, 512, hd: 1, scrambled: 1, locked: 1, newFormat: newFormat),
-                Channel("Arte", 0, 1, 28724, 401, newFormat: newFormat),
+                Channel("Das Erste", 0, 0, 28106, 101, fav: 1, newFormat: newFormat, num: firstNum),
+                Channel("ZDF", 0, 1, 28006, 110, defaultAudio: 1, newFormat: newFormat, num: firstNum + 1),
+                Channel("Radio One", 1, 0, 5001, 0, fav: 6, type: 1, locked: 1, newFormat: newFormat, num: firstNum + 2),
+                Channel("Rai Uno", 2, 0, 3401, 512, hd: 1, scrambled: 1, newFormat: newFormat, num: firstNum + 3),
+                Channel("Arte", 0, 1, 28724, 401, newFormat: newFormat, num: firstNum + 4),
             };
         }
 
         public const string FavNames = "News#Sport#Movies#Music#Kids#Docs#Fav7#Fav8#Fav9#Fav10#";
 
         /// <summary>Writes the three files into a new folder and returns its path.</summary>
-        public static string Make(uint version = 13, IList<byte[]> channels = null, bool withSatellites = true)
+        public static string Make(uint version = 13, IList<byte[]> channels = null, bool withSatellites = true, string favNames = FavNames)
         {
             string dir = Path.Combine(Path.GetTempPath(), "k1test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             System.IO.File.WriteAllBytes(Path.Combine(dir, "dvb_s_mw_s1"), File(version, channels ?? Channels()));
             if (withSatellites) System.IO.File.WriteAllBytes(Path.Combine(dir, "dvb_s_mw_st1"), File(8, Satellites));
             System.IO.File.WriteAllText(Path.Combine(dir, "dtv_preferences.xml"),
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<map>\n<string name=\"other\">x</string>\n<string name=\"fav_list_name\">" + FavNames + "</string>\n</map>\n");
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<map>\n<string name=\"other\">x</string>\n<string name=\"fav_list_name\">" + favNames + "</string>\n</map>\n");
             return dir;
         }
 

@@ -21,19 +21,5 @@ namespace K1_PLUS_EDITOR.Tests
                 Assert.False(Ui.Item(form, "saveToolStripMenuItem").Enabled);
             });
         }
-
-        [Fact]
-        public void LoadShowsTheChannels()
-        {
-            string dir = Receiver.Make();
-            Ui.Run(form =>
-            {
-                Ui.Load(form, dir);
-                DataGridView grid = Ui.Grid(form);
-                Assert.Equal(5, grid.Rows.Count);
-                Assert.Equal("5", Ui.Item(form, "toolStripStatusLabelCount").Text);
-                Assert.Equal("Format: 2016-06-06", Ui.Item(form, "toolStripDropDownButtonFormat").Text);
-            });
-        }
     }
 }

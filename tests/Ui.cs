@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -76,20 +77,26 @@ namespace K1_PLUS_EDITOR.Tests
         public static void Menu(DataGridView grid, string name) { grid.ContextMenuStrip.Items[name].PerformClick(); }
 
         /// <summary>
-        /// Answers the next modal dialog with answer(dialog) and returns what the dialog said,
-        /// e.g. a message box's text. A timer finds the dialog while it runs its own loop.
+        /// Runs open and answers the modal dialogs that it shows, in turn, with answers; any
+        /// further dialog is closed. Returns what the dialogs said, e.g. a message box's text.
+        /// A timer finds each dialog while it runs its own loop.
         /// </summary>
-        public static string Answer(Action open, Action<Form> answer)
+        public static string Answer(Action open, params Action<Form>[] answers)
         {
-            string said = null;
+            string said = "";
+            int answered = 0;
+            Form last = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f != last);
                 if (dialog == null) return;
-                timer.Stop();
-                said = string.Join("\n", dialog.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { dialog.Text }));
-                answer(dialog);
+                last = dialog;
+                // Mono's message box draws its text from a field of the form, not from a control.
+                said += string.Join("\n", All(dialog).Select(c => c.Text).Concat(dialog.GetType()
+                    .GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog))));
+                if (answered < answers.Length) answers[answered++](dialog);
+                else dialog.Close();
             };
             timer.Start();
             open();
@@ -123,5 +130,27 @@ namespace K1_PLUS_EDITOR.Tests
         }
 
         public static void Save(FormMain form) { Item(form, "saveToolStripMenuItem").PerformClick(); }
+
+        /// <summary>Selects exactly these rows of the grid, the last one current, as clicks do.</summary>
+        public static void Select(DataGridView grid, params int[] rows)
+        {
+            grid.CurrentCell = grid[0, rows.Last()];
+            grid.ClearSelection();
+            foreach (int row in rows) grid.Rows[row].Selected = true;
+        }
+
+        public static string[] Names(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[2].Value).ToArray();
+        }
+
+        /// <summary>Types a value into a grid cell as the user does: edit, change, leave.</summary>
+        public static void Edit(DataGridView grid, int column, int row, Action<DataGridView> change)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            change(grid);
+            grid.EndEdit();
+        }
     }
 }
