@@ -13,7 +13,7 @@ namespace K1_PLUS_EDITOR
         private SplitContainer splitContainer;
         private DataGridView dataGridViewSatellites;
         private DataGridView dataGridViewTransponders;
-        private BindingList<Satellite> listSatellite = new BindingList<Satellite>();
+        private BindingList<Satellite> listSatellite;
 
         public ucSatellites()
         {
@@ -54,7 +54,7 @@ namespace K1_PLUS_EDITOR
                 return;
             }
             this.dataGridViewTransponders.Rows.Clear();
-            if (this.dataGridViewSatellites.CurrentRow == null || this.dataGridViewSatellites.CurrentRow.Index >= this.listSatellite.Count)
+            if (this.dataGridViewSatellites.CurrentRow == null)
             {
                 return;
             }
