@@ -240,6 +240,7 @@ namespace K1_PLUS_EDITOR
 
             ListChannelRenum();
             m_ucChannels.ReloadData(listChannelS2);
+            m_ucFavorites.ReloadData(listFavorite);
         }
         #endregion
 

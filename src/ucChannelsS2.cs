@@ -369,13 +369,13 @@ namespace K1_PLUS_EDITOR
             // Nothing moves when the last selected row is already the last row.
             if (idx_first >= 0 && idx_last < dataGridView.Rows.Count - 1)
             {
-                listClipboardMoveUp.Add(FormMain.listChannelS2[idx_first + 1]);
-                FormMain.listChannelS2.RemoveAt(idx_first + 1);
-                FormMain.listChannelS2.Insert(idx_last, listClipboardMoveUp[0]);
+                listClipboardMoveUp.Add(FormMain.listChannelS2[idx_last + 1]);
+                FormMain.listChannelS2.RemoveAt(idx_last + 1);
+                FormMain.listChannelS2.Insert(idx_first, listClipboardMoveUp[0]);
 
-                DataGridViewRow row = dataGridView.Rows[idx_first + 1];
-                dataGridView.Rows.RemoveAt(idx_first + 1);
-                dataGridView.Rows.Insert(idx_last, row);
+                DataGridViewRow row = dataGridView.Rows[idx_last + 1];
+                dataGridView.Rows.RemoveAt(idx_last + 1);
+                dataGridView.Rows.Insert(idx_first, row);
 
             }
             RenumDataView(idx_first-1, idx_last+1);

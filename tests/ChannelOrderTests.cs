@@ -36,14 +36,15 @@ namespace K1_PLUS_EDITOR.Tests
                 string[] up = { "1 Das Erste", "2 Radio One", "3 Rai Uno", "4 ZDF", "5 Arte" };
                 Assert.Equal(up, Ui.Names(grid));
                 Assert.Equal(up, ListNames());
-                Ui.Select(grid, 0);
+                Ui.Select(grid, 0, 1);
                 Ui.Find<Button>(form, "btnMoveDown").PerformClick();
-                string[] down = { "1 Radio One", "2 Das Erste", "3 Rai Uno", "4 ZDF", "5 Arte" };
+                string[] down = { "1 Rai Uno", "2 Das Erste", "3 Radio One", "4 ZDF", "5 Arte" };
                 Assert.Equal(down, Ui.Names(grid));
                 Assert.Equal(down, ListNames());
+                Assert.Equal(new[] { 1, 2 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
                 Ui.Save(form);
             });
-            Assert.Equal(new[] { "Radio One", "Das Erste", "Rai Uno", "ZDF", "Arte" }, SavedNames(dir));
+            Assert.Equal(new[] { "Rai Uno", "Das Erste", "Radio One", "ZDF", "Arte" }, SavedNames(dir));
         }
 
         [Fact]

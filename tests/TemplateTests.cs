@@ -46,6 +46,7 @@ namespace K1_PLUS_EDITOR.Tests
                 Assert.Equal(new object[] { false, true, true }, new[] { grid[3, 1].Value, grid[4, 1].Value, grid[5, 1].Value });
                 Assert.Equal(new[] { false, true }, FormMain.listChannelS2.Take(2).Select(ch => ch.recChannelLocked));
                 Assert.Equal("Sport", FormMain.listFavorite[2].name);
+                Assert.Equal("Sport", Ui.Find<DataGridView>(Ui.Find<ucFavorites>(form, "m_ucFavorites"), "dataGridView")[1, 1].Value);
             });
         }
     }
