@@ -8,6 +8,8 @@ namespace K1_PLUS_EDITOR.Tests
     {
         static string[] ListNames() { return FormMain.listChannelS2.Select(c => c.recNumDataGrid + " " + c.recName).ToArray(); }
 
+        static int[] SelectedRows(DataGridView grid) { return grid.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => r.Index).ToArray(); }
+
         static string[] SavedNames(string dir)
         {
             return Receiver.Records(Receiver.Read(dir, "dvb_s_mw_s1"), 13, true).Select(r => System.Text.Encoding.UTF8.GetString(r, 5, r[1])).ToArray();
@@ -41,7 +43,7 @@ namespace K1_PLUS_EDITOR.Tests
                 string[] down = { "1 Rai Uno", "2 Das Erste", "3 Radio One", "4 ZDF", "5 Arte" };
                 Assert.Equal(down, Ui.Names(grid));
                 Assert.Equal(down, ListNames());
-                Assert.Equal(new[] { 1, 2 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
+                Assert.Equal(new[] { 1, 2 }, SelectedRows(grid));
                 Ui.Save(form);
             });
             Assert.Equal(new[] { "Rai Uno", "Das Erste", "Radio One", "ZDF", "Arte" }, SavedNames(dir));
@@ -94,7 +96,7 @@ namespace K1_PLUS_EDITOR.Tests
                 string[] grouped = { "1 Das Erste", "2 ZDF", "3 Arte", "4 Radio One", "5 Rai Uno" };
                 Assert.Equal(grouped, Ui.Names(grid));
                 Assert.Equal(grouped, ListNames());
-                Assert.Equal(new[] { 1, 2 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
+                Assert.Equal(new[] { 1, 2 }, SelectedRows(grid));
                 Ui.Save(form);
             });
             Assert.Equal(new[] { "Das Erste", "ZDF", "Arte", "Radio One", "Rai Uno" }, SavedNames(dir));
@@ -141,7 +143,7 @@ namespace K1_PLUS_EDITOR.Tests
                 grid.CurrentCell = grid[0, 2];
                 list.SetSelected(0, true);
                 list.SetSelected(1, true);
-                Assert.Equal(new[] { 0, 4 }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => r.Index));
+                Assert.Equal(new[] { 0, 4 }, SelectedRows(grid));
 
                 Ui.Select(grid, 4);
                 Ui.Find<Button>(form, "btnMoveUp").PerformClick();
