@@ -106,9 +106,8 @@ namespace K1_PLUS_EDITOR
                 // length. A UTF-8 name longer than 255 bytes does not fit the one-byte length and
                 // gets truncated in byte 1.
                 this.recDataTemp = new byte[(this.recData.Length - this.recData[1]) + bytes.Length];
-                // Byte 0 is written as 1, and bytes 2 to 4 of the new record stay zero rather than
-                // being copied from the old one.
-                this.recDataTemp[0] = 1;
+                // Bytes 0 to 4 are copied from the old record, then byte 1 takes the new length.
+                Array.Copy(this.recData, this.recDataTemp, 5);
                 this.recDataTemp[1] = (byte) bytes.Length;
                 Array.Copy(bytes, 0, this.recDataTemp, 5, bytes.Length);
                 Array.Copy(this.recData, (int) (this.recData[1] + 5), this.recDataTemp, 5 + bytes.Length, (int) (this.recDataTemp.Length - (5 + bytes.Length)));
@@ -708,15 +707,17 @@ namespace K1_PLUS_EDITOR
             dialog.InitialDirectory = K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                StreamReader reader;
+                XmlTemplate xmlFiles;
                 XmlSerializer serializer = new XmlSerializer(typeof(XmlTemplate));
                 XmlReaderSettings settings = new XmlReaderSettings();
                 // DTD processing is ignored and no resolver is set, so loading a template opens no
                 // external resources.
                 settings.DtdProcessing = DtdProcessing.Ignore;
                 settings.XmlResolver = null;
-                XmlTemplate xmlFiles = (XmlTemplate) serializer.Deserialize(XmlReader.Create(reader = new StreamReader(dialog.FileName), settings));
-                reader.Close();
+                using (StreamReader reader = new StreamReader(dialog.FileName))
+                {
+                    xmlFiles = (XmlTemplate) serializer.Deserialize(XmlReader.Create(reader, settings));
+                }
                 foreach (XmlFavorite favorite in xmlFiles.listXmlFavorite)
                 {
                     // nPos is used directly as an index, so a template with more groups than the
@@ -757,8 +758,8 @@ namespace K1_PLUS_EDITOR
             dialog.InitialDirectory = K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // Stores the full file path, not the folder, as the next initial directory.
-                K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate = dialog.FileName;
+                // Stores the file's folder as the next initial directory.
+                K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate = Path.GetDirectoryName(dialog.FileName);
                 XmlTemplate xmlFiles = new XmlTemplate();
                 foreach (Favorite favorite in this.listFavorite)
                 {

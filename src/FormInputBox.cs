@@ -15,9 +15,12 @@ namespace K1_PLUS_EDITOR
         {
             this.InitializeComponent();
             // The highest position allowed is the current channel count. The value must lie
-            // between the control's Minimum and this Maximum, or setting Value throws.
+            // between the control's Minimum and this Maximum, or setting Value throws, so a last
+            // position past the end (after channels were deleted) is lowered to the count.
             this.numericUpDown1.Maximum = FormMain.listChannelS2.Count;
-            this.numericUpDown1.Value = nInitialNumber;
+            this.numericUpDown1.Value = System.Math.Min(nInitialNumber, FormMain.listChannelS2.Count);
+            // Positions start at 1. Set after Value, the Minimum raises a Value of 0 to 1.
+            this.numericUpDown1.Minimum = 1;
             this.labelPosition.Text = K1_PLUS_EDITOR.Properties.Strings.formInputBoxlabelPosition;
             this.Text = K1_PLUS_EDITOR.Properties.Strings.formInputBoxTitle;
         }

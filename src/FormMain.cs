@@ -271,10 +271,10 @@ namespace K1_PLUS_EDITOR
 
             // The format is detected here, before the loop, because the record length depends on
             // it. The status text indexes the drop-down items by enum value, which relies on the
-            // three items being added in enum order. With format.unknow (index 3) there is no item
-            // at that index.
+            // three items being added in enum order. format.unknow (index 3) has no item, so the
+            // text then shows no format name.
             fileFormat = FileFormat();
-            toolStripDropDownButtonFormat.Text = K1_PLUS_EDITOR.Properties.Strings.toolStripDropDownButtonFormat + toolStripDropDownButtonFormat.DropDownItems[(int)fileFormat].Text;
+            toolStripDropDownButtonFormat.Text = K1_PLUS_EDITOR.Properties.Strings.toolStripDropDownButtonFormat + (fileFormat == format.unknow ? "" : toolStripDropDownButtonFormat.DropDownItems[(int)fileFormat].Text);
 
             for (int i = 0; i < recCountFromHeader_s1; i++)
             {
@@ -365,7 +365,13 @@ namespace K1_PLUS_EDITOR
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     // The lists are replaced with new ones, not cleared. The controls are given
-                    // the new instances later through ReloadData.
+                    // the new instances later through ReloadData. A load that fails puts the old
+                    // lists and path back, so Save still writes what was loaded to where it came
+                    // from.
+                    BindingList<ChannelS2> oldChannelS2 = listChannelS2;
+                    BindingList<Satellite> oldSatellite = listSatellite;
+                    BindingList<Favorite> oldFavorite = listFavorite;
+                    string oldPath = path;
                     listChannelS2 = new BindingList<ChannelS2>();
                     listSatellite = new BindingList<Satellite>();
                     listFavorite = new BindingList<Favorite>();
@@ -426,8 +432,11 @@ namespace K1_PLUS_EDITOR
                     {
                         MessageBox.Show(K1_PLUS_EDITOR.Properties.Strings.exceptionLoadFiles + "\n\n " + ex.Message + "\n " + ex.StackTrace);
                         // Returns false on any read or parse error, so the caller does not touch
-                        // the headers, the records or the menu state. The static lists may already
-                        // have been replaced by then.
+                        // the headers, the records or the menu state.
+                        listChannelS2 = oldChannelS2;
+                        listSatellite = oldSatellite;
+                        listFavorite = oldFavorite;
+                        path = oldPath;
                         return result;
                     }
                     result = true;

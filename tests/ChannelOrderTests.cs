@@ -84,6 +84,32 @@ namespace K1_PLUS_EDITOR.Tests
         }
 
         [Fact]
+        public void MoveToOffersOnlyPositionsInTheList()
+        {
+            string dir = Receiver.Make();
+            Ui.Run(form =>
+            {
+                Ui.Load(form, dir);
+                DataGridView grid = Ui.Grid(form);
+                Ui.Select(grid, 3);
+                Ui.Answer(() => Ui.Menu(grid, "moveToolStripMenuItem"), d =>
+                {
+                    ((FormInputBox)d).numericUpDown1.DownButton();
+                    Ui.Press(d, "OK");
+                });
+                Assert.Equal(new[] { "1 Rai Uno", "2 Das Erste", "3 ZDF", "4 Radio One", "5 Arte" }, Ui.Names(grid));
+                // the position last entered, 5, is past the end once two channels are deleted
+                Ui.Select(grid, 0);
+                MoveTo(grid, 5);
+                Ui.Select(grid, 0, 1);
+                Ui.Menu(grid, "removeToolStripMenuItem");
+                Ui.Select(grid, 0);
+                Ui.Answer(() => Ui.Menu(grid, "moveToolStripMenuItem"), d => Ui.Press(d, "OK"));
+                Assert.Equal(new[] { "1 Arte", "2 Rai Uno", "3 Radio One" }, Ui.Names(grid));
+            });
+        }
+
+        [Fact]
         public void GroupPutsTheSelectedChannelsTogether()
         {
             string dir = Receiver.Make();

@@ -50,6 +50,8 @@ namespace K1_PLUS_EDITOR.Tests
         public void FolderWithoutSatelliteFileShowsTheLoadErrorAndChangesNothing()
         {
             string dir = Receiver.Make(withSatellites: false);
+            string loaded = Receiver.Make();
+            byte[] channels = Receiver.Read(dir, "dvb_s_mw_s1");
             Ui.Run(form =>
             {
                 string said = Ui.Load(form, dir);
@@ -57,12 +59,19 @@ namespace K1_PLUS_EDITOR.Tests
                 Assert.Equal(0, Ui.Grid(form).Rows.Count);
                 Assert.False(Ui.Item(form, "saveToolStripMenuItem").Enabled);
                 Assert.False(Ui.Item(form, "menuFavTemplateSave").Enabled);
+                // after a load that failed, Save writes the folder loaded before, with its channels
+                Ui.Load(form, loaded);
+                Assert.Contains(Properties.Strings.exceptionLoadFiles, Ui.Load(form, dir));
+                Ui.Answer(() => Ui.Save(form));
             });
+            Assert.Equal(channels, Receiver.Read(dir, "dvb_s_mw_s1"));
+            Assert.Equal(Receiver.Channels(), Receiver.Records(Receiver.Read(loaded, "dvb_s_mw_s1"), 13, true));
         }
 
         [Theory]
         [InlineData(14u, true, "Format: 2016-06-25")]
         [InlineData(13u, false, "Format: 2016-04-30")]
+        [InlineData(15u, true, "Format: ")]
         public void LoadDetectsTheFormat(uint version, bool tail, string shown)
         {
             string dir = Receiver.Make(version, Receiver.Channels(tail));
@@ -121,6 +130,7 @@ namespace K1_PLUS_EDITOR.Tests
         public void EditsOfNameFavoriteAndAudioTrackAreSaved()
         {
             byte[][] channels = Receiver.Channels();
+            channels[0][2] = 7; channels[0][4] = 9;
             string dir = Receiver.Make(channels: channels);
             Ui.Run(form =>
             {
@@ -138,6 +148,8 @@ namespace K1_PLUS_EDITOR.Tests
             var saved = Receiver.Records(Receiver.Read(dir, "dvb_s_mw_s1"), 13, true);
             Assert.Equal("Das Erste HD Österreich", System.Text.Encoding.UTF8.GetString(saved[0], 5, saved[0][1]));
             Assert.Equal("Z", System.Text.Encoding.UTF8.GetString(saved[1], 5, saved[1][1]));
+            // the renamed record keeps bytes 0, 2, 3 and 4
+            Assert.Equal(new byte[] { 1, 24, 7, 0, 9 }, saved[0].Take(5));
             // after the name every byte is as before, but the default track (anchor - 22) and the
             // favourite mask (anchor - 10), the anchor being 66 bytes before the end
             byte[] first = channels[0].Skip(5 + channels[0][1]).ToArray();

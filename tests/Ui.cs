@@ -99,8 +99,9 @@ namespace K1_PLUS_EDITOR.Tests
                 else dialog.Close();
             };
             timer.Start();
-            open();
-            timer.Dispose();
+            // The timer stops even when open throws, so it answers no dialog of a later test.
+            try { open(); }
+            finally { timer.Dispose(); }
             Application.DoEvents();
             return said;
         }
