@@ -243,16 +243,17 @@ namespace K1_PLUS_EDITOR
             if (f.ShowDialog() == DialogResult.OK)
             {
                 nInitialNumber = (int)f.numericUpDown1.Value;
-                // Post-decrement: the value entered becomes idx_last, and nInitialNumber becomes
-                // that value minus one, the zero-based insert position. For example, entering 5
-                // gives idx_last 5 and nInitialNumber 4.
-                int idx_last = nInitialNumber--;
-                int num1, idx_first, nMoved;
+                // Post-decrement: the value entered goes into nSelectedAfter, and nInitialNumber
+                // becomes that value minus one, the zero-based insert position. For example,
+                // entering 5 gives nSelectedAfter 5 and nInitialNumber 4. FirstLast then turns
+                // nSelectedAfter into the count of selected rows whose index is above 5.
+                int nSelectedAfter = nInitialNumber--;
+                int idx_first, idx_last, nMoved;
                 //take selected, take number of first, idx_first is first to be moved. idx_last is last
-                Service.FirstLast(dataGridView, out num1, out idx_first, ref idx_last);
+                Service.FirstLast(dataGridView, out idx_first, out idx_last, ref nSelectedAfter);
 
                 //make inserting
-                InsertTo(idx_first, idx_last, out nMoved);
+                InsertTo(idx_last, nSelectedAfter, out nMoved);
             }
         }
 
@@ -261,32 +262,31 @@ namespace K1_PLUS_EDITOR
         /// </summary>
         private void groupToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int num, idx_last, nMoved = 0;
-            int num3 = nInitialNumber;
+            int idx_first, idx_last, nMoved = 0;
+            int nSelectedAfter = nInitialNumber;
 
             //take selected, take number of first, idx_first is first to be moved. idx_last is last
-            Service.FirstLast(dataGridView, out num, out idx_last, ref num3);
+            Service.FirstLast(dataGridView, out idx_first, out idx_last, ref nSelectedAfter);
             // InsertTo inserts at nInitialNumber, so it takes the value from FirstLast before the
             // call.
-            nInitialNumber = num;
+            nInitialNumber = idx_first;
 
             //make inserting
-            InsertTo(idx_last, num3, out nMoved);
+            InsertTo(idx_last, nSelectedAfter, out nMoved);
 
             //make all selected
-            dataGridView.CurrentCell = dataGridView[0, nInitialNumber - num3 - 2 + nMoved];
-            Service.SelectMoved(dataGridView, nInitialNumber - num3, nMoved);
+            dataGridView.CurrentCell = dataGridView[0, nInitialNumber - nSelectedAfter - 2 + nMoved];
+            Service.SelectMoved(dataGridView, nInitialNumber - nSelectedAfter, nMoved);
         }
 
-        void InsertTo(int idx_last, int num3, out int nMoved)
+        void InsertTo(int idx_last, int nSelectedAfter, out int nMoved)
         {
             //make copy and remove selected and keep the positions
-            List<ChannelS2> listClipboard = new List<ChannelS2>();
             List<DataGridViewRow> listRows;
             // The copy must be made before the delete, because DeleteSelected2 removes these
             // channels from both the list and the grid. The row objects are kept so the same rows
             // are reinserted.
-            listClipboard = Service.CopySelected(dataGridView, FormMain.listChannelS2, out listRows);
+            List<ChannelS2> listClipboard = Service.CopySelected(dataGridView, FormMain.listChannelS2, out listRows);
 
             Service.DeleteSelected2(dataGridView, FormMain.listChannelS2);
 
@@ -300,7 +300,7 @@ namespace K1_PLUS_EDITOR
             // nInitialNumber is changed only after renumbering. The group handler reads it after
             // this returns to place the current cell and the selection.
             nMoved = listClipboard.Count;
-            nInitialNumber += num3;
+            nInitialNumber += nSelectedAfter;
         }
 
         private void removeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -315,9 +315,9 @@ namespace K1_PLUS_EDITOR
         {
             List<ChannelS2> listClipboardMoveUp = new List<ChannelS2>();
             int idx_first, idx_last;
-            int num = 0;
+            int nSelectedAfter = 0;
             //take selected, take number of first, idx_first is first to be moved. idx_last is last
-            Service.FirstLast(dataGridView, out idx_first, out idx_last, ref num);
+            Service.FirstLast(dataGridView, out idx_first, out idx_last, ref nSelectedAfter);
 
             if (idx_first > 0)
             {
@@ -360,18 +360,18 @@ namespace K1_PLUS_EDITOR
 
         private void btnMoveDown_Click(object sender, EventArgs e)
         {
-            List<ChannelS2> listClipboardMoveUp = new List<ChannelS2>();
+            List<ChannelS2> listClipboardMoveDown = new List<ChannelS2>();
             int idx_first, idx_last;
-            int num = 0;
+            int nSelectedAfter = 0;
             //take selected, take number of first, idx_first is first to be moved. idx_last is last
-            Service.FirstLast(dataGridView, out idx_first, out idx_last, ref num);
+            Service.FirstLast(dataGridView, out idx_first, out idx_last, ref nSelectedAfter);
 
             // Nothing moves when the last selected row is already the last row.
             if (idx_first >= 0 && idx_last < dataGridView.Rows.Count - 1)
             {
-                listClipboardMoveUp.Add(FormMain.listChannelS2[idx_last + 1]);
+                listClipboardMoveDown.Add(FormMain.listChannelS2[idx_last + 1]);
                 FormMain.listChannelS2.RemoveAt(idx_last + 1);
-                FormMain.listChannelS2.Insert(idx_first, listClipboardMoveUp[0]);
+                FormMain.listChannelS2.Insert(idx_first, listClipboardMoveDown[0]);
 
                 DataGridViewRow row = dataGridView.Rows[idx_last + 1];
                 dataGridView.Rows.RemoveAt(idx_last + 1);
