@@ -127,7 +127,7 @@ namespace K1_PLUS_EDITOR
             for (int i = dgv.RowCount - 1; i >= 0; i--)
                 if (dgv.Rows[i].Selected) list.RemoveAt(dgv.Rows[i].Index);
         }
-        public static void DeleteSelected2(DataGridView dgv, System.ComponentModel.BindingList<ChannelS2> list)
+        public static void DeleteSelectedRows(DataGridView dgv, System.ComponentModel.BindingList<ChannelS2> list)
         {
             // Which rows go is decided before any is removed: removing the current row can move
             // the selection to another row (as Mono's grid does).
@@ -158,10 +158,9 @@ namespace K1_PLUS_EDITOR
         /// </summary>
         public static void update(byte value)
         {
-            int mask = unchecked((int)0x80000000);
+            uint mask = 0x80000000;
             const uint POLYNOMIAL = 0x04C11DB7;
-            byte x = value;
-            register ^= ((uint)x << 24);
+            register ^= ((uint)value << 24);
             for (int i = 0; i < 8; i++)
             {
                 if ((register & mask) != 0) register = (register << 1) ^ POLYNOMIAL;

@@ -283,12 +283,12 @@ namespace K1_PLUS_EDITOR
         {
             //make copy and remove selected and keep the positions
             List<DataGridViewRow> listRows;
-            // The copy must be made before the delete, because DeleteSelected2 removes these
+            // The copy must be made before the delete, because DeleteSelectedRows removes these
             // channels from both the list and the grid. The row objects are kept so the same rows
             // are reinserted.
             List<ChannelS2> listClipboard = Service.CopySelected(dataGridView, FormMain.listChannelS2, out listRows);
 
-            Service.DeleteSelected2(dataGridView, FormMain.listChannelS2);
+            Service.DeleteSelectedRows(dataGridView, FormMain.listChannelS2);
 
             //insert, reset selection and pointers
             Service.InsertSelected(listClipboard, FormMain.listChannelS2, nInitialNumber, dataGridView, listRows);
@@ -307,7 +307,7 @@ namespace K1_PLUS_EDITOR
         {
             // The selected channels leave the list and the grid here, so this does not depend on
             // the grid raising UserDeletingRow.
-            Service.DeleteSelected2(dataGridView, FormMain.listChannelS2);
+            Service.DeleteSelectedRows(dataGridView, FormMain.listChannelS2);
             RenumDataView(0, dataGridView.Rows.Count);
         }
 
