@@ -29,11 +29,11 @@ namespace K1_PLUS_EDITOR
             this.recData = new byte[_recData.Length];
             Array.Copy(_recData, 0, this.recData, 0, _recData.Length);
             this.idx_endPatt = this.recData.Length;
-            // In every format except _2016_04_30 the record carries a 0x42-byte tail, so the field
-            // anchor sits 0x42 bytes before the end. A 200-byte record gives idx_endPatt 134.
+            // In every format except _2016_04_30 the record carries a 66-byte tail, so the field
+            // anchor sits 66 bytes before the end. A 200-byte record gives idx_endPatt 134.
             if (FormMain.fileFormat != FormMain.format._2016_04_30)
             {
-                this.idx_endPatt -= 0x42;
+                this.idx_endPatt -= 66;
             }
         }
 
@@ -75,18 +75,17 @@ namespace K1_PLUS_EDITOR
         {
             get
             {
-                string str = "U";
-                // The type byte sits 0x11 before the anchor. 0 means TV, 1 means radio, and any
+                // The type byte sits 17 before the anchor. 0 means TV, 1 means radio, and any
                 // other value shows as "U".
-                if (this.recData[this.idx_endPatt - 0x11] == 0)
+                if (this.recData[this.idx_endPatt - 17] == 0)
                 {
                     return "TV";
                 }
-                if (this.recData[this.idx_endPatt - 0x11] == 1)
+                if (this.recData[this.idx_endPatt - 17] == 1)
                 {
                     return "R";
                 }
-                return str;
+                return "U";
             }
         }
 
@@ -110,7 +109,7 @@ namespace K1_PLUS_EDITOR
                 Array.Copy(this.recData, this.recDataTemp, 5);
                 this.recDataTemp[1] = (byte) bytes.Length;
                 Array.Copy(bytes, 0, this.recDataTemp, 5, bytes.Length);
-                Array.Copy(this.recData, (int) (this.recData[1] + 5), this.recDataTemp, 5 + bytes.Length, (int) (this.recDataTemp.Length - (5 + bytes.Length)));
+                Array.Copy(this.recData, this.recData[1] + 5, this.recDataTemp, 5 + bytes.Length, this.recDataTemp.Length - (5 + bytes.Length));
                 this.recData = new byte[this.recDataTemp.Length];
                 Array.Copy(this.recDataTemp, this.recData, this.recDataTemp.Length);
                 // The length may have changed, so idx_endPatt must be recomputed the same way as
@@ -119,7 +118,7 @@ namespace K1_PLUS_EDITOR
                 this.idx_endPatt = this.recData.Length;
                 if (FormMain.fileFormat != FormMain.format._2016_04_30)
                 {
-                    this.idx_endPatt -= 0x42;
+                    this.idx_endPatt -= 66;
                 }
             }
         }
@@ -366,7 +365,7 @@ namespace K1_PLUS_EDITOR
         {
             get
             {
-                return (this.recData[this.idx_endPatt - 0x10] == 1);
+                return (this.recData[this.idx_endPatt - 16] == 1);
             }
         }
 
@@ -374,7 +373,7 @@ namespace K1_PLUS_EDITOR
         {
             get
             {
-                return this.recData[this.idx_endPatt - 0x17];
+                return this.recData[this.idx_endPatt - 23];
             }
         }
 
@@ -393,7 +392,7 @@ namespace K1_PLUS_EDITOR
         {
             get
             {
-                return this.recData[this.idx_endPatt - 0x18];
+                return this.recData[this.idx_endPatt - 24];
             }
         }
 
@@ -466,8 +465,8 @@ namespace K1_PLUS_EDITOR
             {
                 // The big-endian video PID sits directly after the name, at offset name length +
                 // 5.
-                int num = this.recData[this.recData[1] + 5] << 8;
-                return (num + this.recData[this.recData[1] + 6]);
+                int vpid = this.recData[this.recData[1] + 5] << 8;
+                return (vpid + this.recData[this.recData[1] + 6]);
             }
         }
 
@@ -475,54 +474,54 @@ namespace K1_PLUS_EDITOR
         {
             get
             {
-                string str = "";
+                string text = "";
                 // Layout after the name: the byte at +8 is a count of 4-byte entries to skip, the
                 // next byte is the audio track count, and the tracks follow as 7-byte entries. A
                 // track holds a 2-byte PID, a codec byte, a 3-byte language and a last-track flag.
                 // With name length 10 and skip count 0, the track count is at 19 and the first
                 // track at 20.
-                int num = this.recData[1] + 9;
-                int num2 = 0;
+                int idx_count = this.recData[1] + 9;
+                int nSkip = 0;
                 if (this.recData[this.recData[1] + 8] != 0)
                 {
-                    num2 = this.recData[this.recData[1] + 8] * 4;
+                    nSkip = this.recData[this.recData[1] + 8] * 4;
                 }
-                for (int i = 0; i < this.recData[num + num2]; i++)
+                for (int i = 0; i < this.recData[idx_count + nSkip]; i++)
                 {
-                    int num4 = (this.recData[1] + 10) + num2;
-                    num4 += i * 7;
-                    int num5 = this.recData[num4] << 8;
-                    num5 += this.recData[num4 + 1];
-                    string str2 = "";
-                    switch (this.recData[num4 + 2])
+                    int idx_track = this.recData[1] + 10 + nSkip;
+                    idx_track += i * 7;
+                    int pid = this.recData[idx_track] << 8;
+                    pid += this.recData[idx_track + 1];
+                    string codec = "";
+                    switch (this.recData[idx_track + 2])
                     {
                         case 1:
-                            str2 = "mpeg";
+                            codec = "mpeg";
                             break;
 
                         case 2:
-                            str2 = "ac3";
+                            codec = "ac3";
                             break;
 
                         default:
-                            str2 = "???";
+                            codec = "???";
                             break;
                     }
-                    string str3 = Encoding.ASCII.GetString(this.recData, num4 + 3, 3);
+                    string language = Encoding.ASCII.GetString(this.recData, idx_track + 3, 3);
                     // A language of three NUL bytes shows as "---".
-                    if (str3 == "\0\0\0")
+                    if (language == "\0\0\0")
                     {
-                        str3 = "---";
+                        language = "---";
                     }
-                    str = str + string.Format("{0} | {1} | {2}\n", num5, str3, str2);
+                    text = text + string.Format("{0} | {1} | {2}\n", pid, language, codec);
                     // A nonzero sixth byte marks the last track, so the loop stops early even if
                     // the count is larger.
-                    if (this.recData[num4 + 6] != 0)
+                    if (this.recData[idx_track + 6] != 0)
                     {
                         break;
                     }
                 }
-                return str.TrimEnd(new char[] { '\n' });
+                return text.TrimEnd(new char[] { '\n' });
             }
         }
 
@@ -537,40 +536,40 @@ namespace K1_PLUS_EDITOR
                     this._listAudioLayer = new BindingList<string>();
                 }
                 this._listAudioLayer.Clear();
-                int num = this.recData[1] + 9;
-                int num2 = 0;
+                int idx_count = this.recData[1] + 9;
+                int nSkip = 0;
                 if (this.recData[this.recData[1] + 8] != 0)
                 {
-                    num2 = this.recData[this.recData[1] + 8] * 4;
+                    nSkip = this.recData[this.recData[1] + 8] * 4;
                 }
-                for (int i = 0; i < this.recData[num + num2]; i++)
+                for (int i = 0; i < this.recData[idx_count + nSkip]; i++)
                 {
-                    int num4 = (this.recData[1] + 10) + num2;
-                    num4 += i * 7;
-                    int num5 = this.recData[num4] << 8;
-                    num5 += this.recData[num4 + 1];
-                    string str = "";
-                    switch (this.recData[num4 + 2])
+                    int idx_track = this.recData[1] + 10 + nSkip;
+                    idx_track += i * 7;
+                    int pid = this.recData[idx_track] << 8;
+                    pid += this.recData[idx_track + 1];
+                    string codec = "";
+                    switch (this.recData[idx_track + 2])
                     {
                         case 1:
-                            str = "mpeg";
+                            codec = "mpeg";
                             break;
 
                         case 2:
-                            str = "ac3";
+                            codec = "ac3";
                             break;
 
                         default:
-                            str = "???";
+                            codec = "???";
                             break;
                     }
-                    string str2 = Encoding.ASCII.GetString(this.recData, num4 + 3, 3);
-                    if (str2 == "\0\0\0")
+                    string language = Encoding.ASCII.GetString(this.recData, idx_track + 3, 3);
+                    if (language == "\0\0\0")
                     {
-                        str2 = "---";
+                        language = "---";
                     }
-                    this._listAudioLayer.Add(string.Format("{0} | {1} | {2}\n", num5, str2, str));
-                    if (this.recData[num4 + 6] != 0)
+                    this._listAudioLayer.Add(string.Format("{0} | {1} | {2}\n", pid, language, codec));
+                    if (this.recData[idx_track + 6] != 0)
                     {
                         break;
                     }
@@ -583,11 +582,11 @@ namespace K1_PLUS_EDITOR
         {
             get
             {
-                return this.recData[this.idx_endPatt - 0x16];
+                return this.recData[this.idx_endPatt - 22];
             }
             set
             {
-                this.recData[this.idx_endPatt - 0x16] = (byte) value;
+                this.recData[this.idx_endPatt - 22] = (byte) value;
             }
         }
 
@@ -615,8 +614,7 @@ namespace K1_PLUS_EDITOR
             }
             set
             {
-                byte[] src = new byte[2];
-                src = Service.IntToHex16((ushort) value);
+                byte[] src = Service.IntToHex16((ushort) value);
                 Array.Copy(src, 0, this.recData, this.idx_endPatt - 10, 2);
             }
         }
@@ -657,7 +655,7 @@ namespace K1_PLUS_EDITOR
                 {
                     return 0;
                 }
-                return (((uint) 1) << ((int) (this.numFav - 1)));
+                return 1u << (int) (this.numFav - 1);
             }
         }
 
@@ -707,7 +705,7 @@ namespace K1_PLUS_EDITOR
             dialog.InitialDirectory = K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                XmlTemplate xmlFiles;
+                XmlTemplate xmlTemplate;
                 XmlSerializer serializer = new XmlSerializer(typeof(XmlTemplate));
                 XmlReaderSettings settings = new XmlReaderSettings();
                 // DTD processing is ignored and no resolver is set, so loading a template opens no
@@ -716,32 +714,33 @@ namespace K1_PLUS_EDITOR
                 settings.XmlResolver = null;
                 using (StreamReader reader = new StreamReader(dialog.FileName))
                 {
-                    xmlFiles = (XmlTemplate) serializer.Deserialize(XmlReader.Create(reader, settings));
+                    xmlTemplate = (XmlTemplate) serializer.Deserialize(XmlReader.Create(reader, settings));
                 }
-                foreach (XmlFavorite favorite in xmlFiles.listXmlFavorite)
+                foreach (XmlFavorite favorite in xmlTemplate.listXmlFavorite)
                 {
                     // nPos is used directly as an index, so a template with more groups than the
                     // current list throws.
                     listFavorite[(int) favorite.nPos].name = favorite.name;
                 }
-                int num = 0;
-                int num2 = 0;
-                foreach (XmlChannel channel in xmlFiles.listXmlChannel)
+                int idx_insert = 0;
+                int idx_next = 0;
+                foreach (XmlChannel channel in xmlTemplate.listXmlChannel)
                 {
-                    num2 = 0;
-                    foreach (ChannelS2 listChannelS3 in listChannelS2)
+                    idx_next = 0;
+                    foreach (ChannelS2 cha in listChannelS2)
                     {
-                        // num2 is already advanced past the match. After the insert at num (which
-                        // is always at or before the match), the original item sits at index num2,
-                        // so RemoveAt(num2) drops the old copy. Breaking out right away avoids
-                        // enumerating the list after it has been modified.
-                        num2++;
-                        if (((channel.freq == FormMain.listSatellite[listChannelS3.recNumSat].listTransponder[listChannelS3.recNumTransponder].freq) && (channel.symbolRate == listChannelS3.transSymbolRate)) && ((channel.sid == listChannelS3.recSID) && (channel.vpid == listChannelS3.VPID)))
+                        // idx_next is already advanced past the match. After the insert at
+                        // idx_insert (which is always at or before the match), the original item
+                        // sits at index idx_next, so RemoveAt(idx_next) drops the old copy.
+                        // Breaking out right away avoids enumerating the list after it has been
+                        // modified.
+                        idx_next++;
+                        if (((channel.freq == FormMain.listSatellite[cha.recNumSat].listTransponder[cha.recNumTransponder].freq) && (channel.symbolRate == cha.transSymbolRate)) && ((channel.sid == cha.recSID) && (channel.vpid == cha.VPID)))
                         {
-                            listChannelS3.numFav = channel.numFav;
-                            listChannelS3.recChannelLocked = channel.recChannelLocked;
-                            listChannelS2.Insert(num++, listChannelS3);
-                            listChannelS2.RemoveAt(num2);
+                            cha.numFav = channel.numFav;
+                            cha.recChannelLocked = channel.recChannelLocked;
+                            listChannelS2.Insert(idx_insert++, cha);
+                            listChannelS2.RemoveAt(idx_next);
                             break;
                         }
                     }
@@ -760,26 +759,26 @@ namespace K1_PLUS_EDITOR
             {
                 // Stores the file's folder as the next initial directory.
                 K1_PLUS_EDITOR.Properties.Settings.Default.pathInitialDirectoryTemplate = Path.GetDirectoryName(dialog.FileName);
-                XmlTemplate xmlFiles = new XmlTemplate();
+                XmlTemplate xmlTemplate = new XmlTemplate();
                 foreach (Favorite favorite in this.listFavorite)
                 {
                     XmlFavorite xmlFav = new XmlFavorite(favorite);
-                    xmlFiles.AddFav(xmlFav);
+                    xmlTemplate.AddFav(xmlFav);
                 }
-                foreach (ChannelS2 listChannelS in this.listChannelS2)
+                foreach (ChannelS2 cha in this.listChannelS2)
                 {
-                    XmlChannel xmlCha = new XmlChannel(listChannelS);
+                    XmlChannel xmlCha = new XmlChannel(cha);
                     // Only channels that belong to at least one favourite group are written to the
                     // template.
                     if (xmlCha.numFav > 0)
                     {
-                        xmlFiles.AddChannel(xmlCha);
+                        xmlTemplate.AddChannel(xmlCha);
                     }
                 }
                 XmlSerializer serializer = new XmlSerializer(typeof(XmlTemplate));
                 using (TextWriter writer = new StreamWriter(dialog.FileName))
                 {
-                    serializer.Serialize(writer, xmlFiles);
+                    serializer.Serialize(writer, xmlTemplate);
                 }
             }
         }
