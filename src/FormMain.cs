@@ -220,7 +220,7 @@ namespace K1_PLUS_EDITOR
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("Channel editor for sat receiver K1+ v" + Application.ProductVersion.ToString() + "\n" +
+            MessageBox.Show("Channel editor for sat receiver K1+ v" + Application.ProductVersion + "\n" +
                 "you use the software at your own risk!" + "\n\n" +
                 "Programmed by: zendabex and DorleBex" + "\n");
         }
@@ -249,20 +249,20 @@ namespace K1_PLUS_EDITOR
         //--------------------------------------------------------------
         private void ReadHeader_s1()
         {
-            byte[] y = new byte[4];
-            Array.Copy(dataRead_s1, 12, y, 0, 4);
+            byte[] count = new byte[4];
+            Array.Copy(dataRead_s1, 12, count, 0, 4);
             // Bytes 12..15 of the header hold the record count. It drives how many records are
             // parsed from offset 16 onward.
-            recCountFromHeader_s1 = Service.HexToInt(y);
+            recCountFromHeader_s1 = Service.HexToInt(count);
             // copy group of records
             Array.Copy(dataRead_s1, 8, header_s1, 8, 4);
         }
 
         private void ReadHeader_st1()
         {
-            byte[] y = new byte[4];
-            Array.Copy(dataRead_st1, 12, y, 0, 4);
-            recCountFromHeader_st1 = Service.HexToInt(y);
+            byte[] count = new byte[4];
+            Array.Copy(dataRead_st1, 12, count, 0, 4);
+            recCountFromHeader_st1 = Service.HexToInt(count);
         }
 
         private void ReadRec_s1()
@@ -318,11 +318,10 @@ namespace K1_PLUS_EDITOR
 
             Array.Copy(Service.IntToHex32(listSatellite.Count), 0, header_st1, 12, 4);
 
-            byte[] crc = new byte[4];
             // The CRC is computed over a header whose length, version and count are already final.
             // So the size and count must be written before this call, and the CRC goes into bytes
             // 4..7 last.
-            crc = Service.CRCCalc(header_st1, listSatellite);
+            byte[] crc = Service.CRCCalc(header_st1, listSatellite);
 
             Array.Copy(crc, 0, header_st1, 4, 4);
         }
@@ -349,8 +348,7 @@ namespace K1_PLUS_EDITOR
                     break;
             }
 
-            byte[] crc = new byte[4];
-            crc = Service.CRCCalc(header_s1, listChannelS2);
+            byte[] crc = Service.CRCCalc(header_s1, listChannelS2);
 
             Array.Copy(crc, 0, header_s1, 4, 4);
         }
@@ -461,8 +459,7 @@ namespace K1_PLUS_EDITOR
                         byte[] reco = listChannelS2[i].recData;
                         for (int j = 0; j < reco.Length; j++)
                         {
-                            byte b = reco[j];
-                            writer.Write(b);
+                            writer.Write(reco[j]);
                         }
                     }
                 }
@@ -479,8 +476,7 @@ namespace K1_PLUS_EDITOR
                         byte[] reco = listSatellite[i].recData;
                         for (int j = 0; j < reco.Length; j++)
                         {
-                            byte b = reco[j];
-                            writer.Write(b);
+                            writer.Write(reco[j]);
                         }
                     }
                 }
@@ -570,7 +566,7 @@ namespace K1_PLUS_EDITOR
                 j++;
                 el.recNumDataGrid = (int)j;
             }
-            toolStripStatusLabelCount.Text = (listChannelS2.Count.ToString());
+            toolStripStatusLabelCount.Text = listChannelS2.Count.ToString();
         }
 
         private void ListSatelliteRenum()
