@@ -312,8 +312,8 @@ namespace K1_PLUS_EDITOR
 
         private void MakeHeader_st1()
         {
-            // Bytes 0..3 store the data size plus 12. The 12 presumably covers the header bytes
-            // after this length field: CRC, version and count.
+            // Bytes 0..3 store the data size plus 12. The 12 covers the header bytes after this
+            // length field: CRC, version and count.
             Array.Copy(Service.IntToHex32(Service.DataSize(listSatellite) + 12), 0, header_st1, 0, 4);
 
             Array.Copy(Service.IntToHex32(listSatellite.Count), 0, header_st1, 12, 4);
