@@ -23,7 +23,7 @@ namespace K1_PLUS_EDITOR
         {          
             /// <summary>
             /// The order of the values matters: the numeric values are used as drop-down indexes,
-            /// and "&gt; 0" is used to mean "any format newer than the first".
+            /// and "&gt; _2016_04_30" is used to mean "any format newer than the first".
             /// </summary>
             _2016_04_30, _2016_06_06, _2016_06_25, unknow
         }
@@ -282,10 +282,10 @@ namespace K1_PLUS_EDITOR
                 // example, a pattern found at 200 with iterator 16 gives 200 + 4 - 16 = 188 bytes.
                 int length = Service.FindEnd(dataRead_s1, iterator, ChannelS2.endPatt) + 4 - iterator;
 
-                // Every format after _2016_04_30 (enum value 0) carries 66 extra bytes after the
-                // end pattern, so they are kept as part of the record. Without them the next
-                // record would start inside this one's tail.
-                if (fileFormat > 0) length += 66;
+                // Every format after _2016_04_30 carries 66 extra bytes after the end pattern, so
+                // they are kept as part of the record. Without them the next record would start
+                // inside this one's tail.
+                if (fileFormat > format._2016_04_30) length += 66;
 
                 recRead_s1 = new byte[length];
                 Array.Copy(dataRead_s1, iterator, recRead_s1, 0, length);
@@ -559,7 +559,7 @@ namespace K1_PLUS_EDITOR
                 // Only formats that carry the extended record tail get recNum rewritten, and it is
                 // numbered from 0. The grid number is always 1-based, so the first channel gets
                 // recNum 0 and recNumDataGrid 1.
-                if (fileFormat > 0)
+                if (fileFormat > format._2016_04_30)
                 {
                     el.recNum = j;
                 }

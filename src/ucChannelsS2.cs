@@ -163,10 +163,10 @@ namespace K1_PLUS_EDITOR
             //after that favs follow
             for (int n = 0; n < 10; n++)
             {
-                // Favourite columns sit at positions 3 to 12, matching enum values 3 + n. Entry 0
-                // of FormMain.listFavorite is not read here, so that list needs at least 11
+                // Favourite columns sit at positions 3 to 12, matching enum values favorite_1 + n.
+                // Entry 0 of FormMain.listFavorite is not read here, so that list needs at least 11
                 // entries. Both the stored title and the visible header get the new name.
-                listLayoutColumns[(LayoutColumn._enColumns)(3 + n)].title = dataGridView.Columns[3 + n].HeaderText = FormMain.listFavorite[n + 1].name;
+                listLayoutColumns[LayoutColumn._enColumns.favorite_1 + n].title = dataGridView.Columns[(int)LayoutColumn._enColumns.favorite_1 + n].HeaderText = FormMain.listFavorite[n + 1].name;
             }
 
             // Rows are built cell by cell below, so columns must not be generated from data.
@@ -353,7 +353,7 @@ namespace K1_PLUS_EDITOR
             {
                 // Every row must carry its ChannelS2 in Tag, as ReloadData sets it, or this cast
                 // fails.
-                dataGridView.Rows[n].Cells[0].Value = ((ChannelS2)dataGridView.Rows[n].Tag).recNumDataGrid;
+                dataGridView.Rows[n].Cells[(int)LayoutColumn._enColumns.number].Value = ((ChannelS2)dataGridView.Rows[n].Tag).recNumDataGrid;
             }
             m_ucFilterChannels.FillListChannelS2();
         }
